@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class DesTroyBtnX : MonoBehaviour
+{
+    public DesTroyBtnX()
+    {
+
+    }
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        DesTroyBtnX1();
+    }
+    private void DesTroyBtnX1()
+    {
+        // Polled every frame. Once deactivated, Update no longer runs, so the button stays off.
+        if(SetUserWinOrLose.CheckFalseBtnXForDestroyBtnX == true)
+        {
+            this.gameObject.SetActive(false);
+        }
+    }
+}
