@@ -25,9 +25,10 @@ public class GameStoreManager : MonoBehaviour
         // always starts from the saved total.
         GetDataUserGold();
         GameStoreManager1();
-        // The reset flag is not cleared here, so the reset runs every frame while it is set.
+        // The reset flag is cleared as it is read, so one press resets the store once.
         if (MenuGameBTN.CheckResetStoreBTN == true)
         {
+            MenuGameBTN.CheckResetStoreBTN = false;
             SetResetStore();
         }
     }
@@ -172,7 +173,7 @@ public class GameStoreManager : MonoBehaviour
                     GameManager.instance.setTotalGold(DataUserGold);
                     ActiveKunai3Skill = 1;
                     GameManager.instance.setActiveKunai3Skill1(ActiveKunai3Skill);
-                    Debug.Log("WaterSkillActiveTrue");
+                    Debug.Log("Kunai3SkillActiveTrue");
                 }
             }
         }
