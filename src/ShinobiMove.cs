@@ -20,8 +20,8 @@ public class ShinobiMove : MonoBehaviour
 	public static float HpPlayer = 1300f;  //new user = 1300
 	public static float HpPlayer1 = 1300f;
 	// What one hit takes off either ninja; a ninja survives several hits.
-	public static float DameOfEnemy = 100f;
-	public static float DameOfEnemyBoss = 200f;
+	public static float DameOfEnemy = 50f;
+	public static float DameOfEnemyBoss = 100f;
 	
 	public static bool CheckShinobiFling;
 	public static bool CheckShinobiGirlJump;

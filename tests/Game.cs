@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -42,35 +43,43 @@ public sealed class Game
         return File.ReadAllLines(Prefs).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]));
     }
 
-    /// <summary>What each `show` printed, in order: its `name: value` lines and `name at x,y` bodies.</summary>
-    public List<Dictionary<string, string>> Shows()
+    /// <summary>What each `show` printed, in order.</summary>
+    public List<Show> Shows()
     {
-        var shows = new List<Dictionary<string, string>>();
+        var shows = new List<Show>();
         foreach (string line in Output.Split('\n').Select(l => l.TrimEnd('\r')))
         {
             if (line.StartsWith("scene: "))
-                shows.Add(new Dictionary<string, string>());
+                shows.Add(new Show());
             int at = line.IndexOf(": "), pos = line.IndexOf(" at ");
             if (shows.Count == 0 || line.StartsWith("sound: "))
                 continue;
-            if (at > 0)
-                shows[^1][line.Substring(0, at)] = line.Substring(at + 2);
+            if (line.StartsWith("active: "))
+                shows[^1].Active = line.Substring(8).Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            else if (at > 0)
+                shows[^1].Values[line.Substring(0, at)] = line.Substring(at + 2);
             else if (pos > 0)
-                shows[^1].TryAdd(line.Substring(0, pos), line.Substring(pos + 4));
+            {
+                float[] xy = line.Substring(pos + 4).Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                shows[^1].Bodies.Add((line.Substring(0, pos), xy[0], xy[1]));
+            }
         }
         return shows;
     }
+}
 
-    /// <summary>The names on the `active:` line of a show.</summary>
-    public static string[] Active(Dictionary<string, string> show)
-    {
-        return show["active"].Split(' ', StringSplitOptions.RemoveEmptyEntries);
-    }
+/// <summary>One `show`: its `name: value` lines, its `active:` names and its `name at x,y` bodies.</summary>
+public sealed class Show
+{
+    public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+    public readonly List<(string Name, float X, float Y)> Bodies = new List<(string, float, float)>();
+    public string[] Active = new string[0];
 
-    /// <summary>The x and y of a body in a show.</summary>
-    public static (float x, float y) At(Dictionary<string, string> show, string body)
+    public string this[string key] { get { return Values[key]; } }
+
+    public (float X, float Y) At(string body)
     {
-        string[] xy = show[body].Split(',');
-        return (float.Parse(xy[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(xy[1], System.Globalization.CultureInfo.InvariantCulture));
+        var found = Bodies.First(b => b.Name == body);
+        return (found.X, found.Y);
     }
 }

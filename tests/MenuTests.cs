@@ -37,7 +37,7 @@ public class MenuTests
         var expected = new[] { (0, "1000 M", "BONUS   30"), (1, "2000 M", "BONUS   50"), (2, "5000 M", "BONUS   100"), (0, "1000 M", "BONUS   30"), (0, "1000 M", "BONUS   30") };
         for (int i = 0; i < expected.Length; i++)
         {
-            Assert.Equal(new[] { maps[expected[i].Item1] }, Game.Active(shows[i]).Intersect(maps));
+            Assert.Equal(new[] { maps[expected[i].Item1] }, shows[i].Active.Intersect(maps));
             Assert.Equal((expected[i].Item2, expected[i].Item3), (shows[i]["LevelMapTXT"], shows[i]["BonusMissionTXT"]));
         }
     }
@@ -46,13 +46,13 @@ public class MenuTests
     public void StartingAMapNeedsTheRank()
     {
         var shows = new Game().Run("click StarGameBTN; show; wait 0.1; show").Shows();
-        Assert.Contains("ImageLoading", Game.Active(shows[0]));
+        Assert.Contains("ImageLoading", shows[0].Active);
         Assert.Equal("GamePlayScene", shows[1]["scene"]);
 
         shows = new Game().Run("click MenuGameSetMapNextBTN; wait 0.1; click StarGameBTN; show; wait 1.2; show; wait 0.2; show").Shows();
-        Assert.Equal(new[] { true, true, false }, shows.Select(s => Game.Active(s).Contains("ImageFailed")));
+        Assert.Equal(new[] { true, true, false }, shows.Select(s => s.Active.Contains("ImageFailed")));
         Assert.All(shows, s => Assert.Equal("GameMenuScene", s["scene"]));
-        Assert.DoesNotContain("ImageLoading", Game.Active(shows[2]));
+        Assert.DoesNotContain("ImageLoading", shows[2].Active);
     }
 
     [Fact]
@@ -62,7 +62,7 @@ public class MenuTests
             ("GoldPanel", "MenuGameGoldPanelBTN", "MenuGameGoldPanelBTNClose"), ("GameStorePanel", "MenuGameStoreBTN", "MenuGameStoreCloseBTN") })
         {
             var shows = new Game().Run("click " + open + "; wait 1.5; show; wait 1; show; click " + close + "; wait 1.5; show; wait 1; show").Shows();
-            var y = shows.Select(s => Game.At(s, panel).y).ToArray();
+            var y = shows.Select(s => s.At(panel).Y).ToArray();
             Assert.InRange(y[0], 0.5f, 1.5f);
             Assert.Equal(y[0], y[1]);
             Assert.InRange(y[2], 8.5f, 9.5f);
@@ -70,7 +70,7 @@ public class MenuTests
         }
         var pages = new Game().Run("show; click MenuGameStoreNextPageBTN; wait 0.1; show; click MenuGameStoreNextPageBTN; wait 0.1; show; click MenuGameStoreNextPageBTN; wait 0.1; show").Shows();
         var expected = new[] { "ChuuninStore", "JoninStore", "SaninStore", "ChuuninStore" };
-        Assert.Equal(expected, pages.Select(s => Game.Active(s).Intersect(expected).Single()));
+        Assert.Equal(expected, pages.Select(s => s.Active.Intersect(expected).Single()));
     }
 
     [Fact]
@@ -80,11 +80,11 @@ public class MenuTests
             + "click MenuGameStoreNextPageBTN; wait 0.1; click MenuGameStoreNextPageBTN; wait 0.1; click StoreKunai2SkillBTN; wait 0.1; show; click StoreKunai3SkillBTN; wait 0.1; show");
         var shows = game.Shows();
         Assert.Equal("50000", shows[0]["TotalGoldTXT"]);
-        Assert.Contains("FireSkillBuyBTN", Game.Active(shows[0]));
+        Assert.Contains("FireSkillBuyBTN", shows[0].Active);
         Assert.Equal("5000", shows[1]["TotalGoldTXT"]);
-        Assert.Contains("IconSuccessKunai2SkillBuyBTN", Game.Active(shows[1]));
-        Assert.DoesNotContain("Kunai2SkillBuyBTN", Game.Active(shows[1]));
-        Assert.Contains("Kunai3SkillBuyBTN", Game.Active(shows[2]));
+        Assert.Contains("IconSuccessKunai2SkillBuyBTN", shows[1].Active);
+        Assert.DoesNotContain("Kunai2SkillBuyBTN", shows[1].Active);
+        Assert.Contains("Kunai3SkillBuyBTN", shows[2].Active);
         var save = game.Save();
         Assert.Equal((5000, 0, 1, 0), (save["Total Gold"], save.GetValueOrDefault("Set Active Fire Skill"), save["Set Active Kunai2 Skill"], save.GetValueOrDefault("Set Active Kunai3 Skill")));
         Assert.Contains("Kunai2SkillActiveTrue", game.Log);
@@ -102,7 +102,7 @@ public class MenuTests
             .Run("click ResetStoreBTN; wait 0.1; show; click StoreKunai2SkillBTN; wait 0.5; show");
         var shows = game.Shows();
         Assert.Equal("100000", shows[0]["TotalGoldTXT"]);
-        Assert.Contains("Kunai2SkillBuyBTN", Game.Active(shows[0]));
+        Assert.Contains("Kunai2SkillBuyBTN", shows[0].Active);
         var save = game.Save();
         Assert.Equal(55000, save["Total Gold"]);
         Assert.Equal(skills.Select(s => s == "Kunai2" ? 1 : 0), skills.Select(s => save["Set Active " + s + " Skill"]));
