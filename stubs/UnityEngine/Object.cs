@@ -2,7 +2,6 @@
 // MonoBehaviour): a plain replacement written from what the game's scripts call, so they run here.
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -31,12 +30,12 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t)
         {
             if (obj != null)
-                Engine.ScheduleDestroy(obj as GameObject ?? ((Component)obj).gameObject, t);
+                Engine.ScheduleDestroy((GameObject)obj, t);
         }
 
         public static void DontDestroyOnLoad(Object target)
         {
-            (target as GameObject ?? ((Component)target).gameObject).keptOnLoad = true;
+            ((GameObject)target).keptOnLoad = true;
         }
     }
 
@@ -48,8 +47,6 @@ namespace UnityEngine
         internal readonly List<GameObject> children = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; private set; }
-
-        public GameObject(string name) : this(name, true) { }
 
         internal GameObject(string name, bool inScene)
         {
@@ -78,8 +75,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : class
         {
-            if (this is T self)
-                return self;
             if (transform is T t)
                 return t;
             foreach (Component c in components)
