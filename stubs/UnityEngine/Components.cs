@@ -89,7 +89,9 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value)
         {
-            Values()[key] = value;
+            if (Values().TryGetValue(key, out int old) && old == value)
+                return;
+            values[key] = value;
             var lines = new List<string>();
             foreach (var pair in values)
                 lines.Add(pair.Key + "=" + pair.Value);
