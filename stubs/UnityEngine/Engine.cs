@@ -194,13 +194,10 @@ namespace UnityEngine
             foreach (Component c in components.ToArray())
                 if (c.started && Live(c))
                     Send(c, "Update");
+            StopInactiveCoroutines();
             foreach (Coroutine co in coroutines.ToArray())
-            {
-                if (!co.done && (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy))
-                    co.done = true;
                 if (!co.done && co.frame < frame && time >= co.wakeTime - 1e-6)
                     Step(co);
-            }
             coroutines.RemoveAll(co => co.done);
             RunDestroys();
             time += FrameTime;

@@ -62,13 +62,14 @@ namespace UnityEngine
                 Move(body, colliders, new Vector3(body.velocity.x * dt, 0f), true);
                 Move(body, colliders, new Vector3(0f, body.velocity.y * dt), false);
             }
+            var moving = new HashSet<GameObject>(bodies.ConvertAll(b => b.gameObject));
             var now = new HashSet<(Collider2D, Collider2D)>();
             var begun = new List<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
-                    if (a.gameObject == b.gameObject || (a.GetComponent<Rigidbody2D>() == null && b.GetComponent<Rigidbody2D>() == null))
+                    if (a.gameObject == b.gameObject || (!moving.Contains(a.gameObject) && !moving.Contains(b.gameObject)))
                         continue;
                     bool trigger = a.isTrigger || b.isTrigger;
                     if (!Overlap(a.bounds, b.bounds, trigger ? 0f : Skin))
