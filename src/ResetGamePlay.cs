@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// When the close button flag is seen, clears the static run state, waits 5 seconds behind a
-/// loading image, then loads the menu scene.
+/// When the close button flag is seen, waits 5 seconds behind a loading image, then clears the
+/// static run state and loads the menu scene.
 /// </summary>
 public class ResetGamePlay : MonoBehaviour {
 
@@ -30,7 +30,8 @@ public class ResetGamePlay : MonoBehaviour {
 
 	/// <summary>
 	/// Static fields keep their values across scene loads, so each flag read by the play scene must
-	/// be cleared here or the next run starts in a won or lost state.
+	/// be cleared here or the next run starts in a won or lost state. The old run plays on behind the
+	/// loading image, so the clearing comes after the wait, just before the menu loads.
 	/// </summary>
 	IEnumerator SetTimeLoadingReset() {
 
@@ -39,6 +40,8 @@ public class ResetGamePlay : MonoBehaviour {
 		ImLoading.SetActive (true);
 
 		CheckSetTotalBonus = true;
+
+		yield return new WaitForSeconds (5);
 
 		ShinobiMove.CheckGameStartForScrollingBG = false;
 		ShinobiMove.CheckGameStartForScrollingRoad = false;
@@ -99,7 +102,6 @@ public class ResetGamePlay : MonoBehaviour {
 			
 		} 
 
-		yield return new WaitForSeconds (5);
 		Application.LoadLevel("GameMenuScene");
 
 	}

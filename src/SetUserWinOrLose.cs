@@ -57,7 +57,7 @@ public class SetUserWinOrLose : MonoBehaviour
 
     void Awake()
 	{
-		
+		S_Update = 0;
 	}
 	
 	void FixUpdate()

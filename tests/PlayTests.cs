@@ -133,4 +133,11 @@ public class PlayTests
         Assert.DoesNotContain("ButtonAttack", later.Active);
         Assert.Equal(("0", "0"), (later["MissionBonusTXT"], later["TotalBonusTXT"]));
     }
+
+    [Fact]
+    public void ARunClosedMidwayLeavesTheNextRunAtZeroMetresWithFullHealth()
+    {
+        var next = new Game().Run("click StarGameBTN; wait 33; click ClosePanelBTN; wait 5.2; click StarGameBTN; wait 0.2; show").Shows()[0];
+        Assert.Equal(("0 M", 1300f, 1300f), (next["S_TXT"], Hp(next, "Boy"), Hp(next, "Girl")));
+    }
 }
