@@ -67,9 +67,7 @@ internal static partial class Scenes
     internal static void Play()
     {
         Program.Buttons.Clear();
-        var camera = Add<Camera>(Obj("Main Camera", null, 0f, 2f));
-        camera.orthographicSize = 5f;
-        camera.aspect = 16f / 9f;
+        Add<Camera>(Obj("Main Camera", null, 0f, 2f));
         Box(Obj("Road", null, 0f, -1.3f), 40f, 1f, false, "Road");
 
         // The ninjas start above the screen and fall through the glide zone into the start zone.

@@ -43,7 +43,7 @@ namespace UnityEngine
             }
         }
 
-        static bool Live(Component c)
+        internal static bool Live(Component c)
         {
             return !c.destroyed && c.gameObject.inScene && c.gameObject.activeInHierarchy && (!(c is Behaviour b) || b.enabled);
         }

@@ -40,20 +40,15 @@ namespace UnityEngine
             return a.min.x < b.max.x + margin && b.min.x < a.max.x + margin && a.min.y < b.max.y + margin && b.min.y < a.max.y + margin;
         }
 
-        static bool Live(Component c)
-        {
-            return !c.destroyed && c.gameObject.inScene && c.gameObject.activeInHierarchy;
-        }
-
         internal static void Step(float dt)
         {
             var colliders = new List<Collider2D>();
             var bodies = new List<Rigidbody2D>();
             foreach (Component c in Engine.components)
             {
-                if (c is Collider2D col && col.enabled && Live(col))
+                if (c is Collider2D col && Engine.Live(col))
                     colliders.Add(col);
-                else if (c is Rigidbody2D rb && Live(rb))
+                else if (c is Rigidbody2D rb && Engine.Live(rb))
                     bodies.Add(rb);
             }
             foreach (Rigidbody2D body in bodies)
