@@ -197,9 +197,9 @@ public class Samurai2EnemyMove : MonoBehaviour {
 			
 			
 			
-			// This branch runs every physics step while the win flag stays set, so the collider
-			// flips on and off each step.
-			enemyCollider.enabled = !enemyCollider.enabled;
+			// This branch runs every physics step while the win flag stays set; the collider stays
+			// off, so the enemy can no longer be hit.
+			enemyCollider.enabled = false;
 			
 			animSamurai2Enemy.SetBool ("Samurai2EnemyDied", true);
 		}

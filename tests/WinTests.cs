@@ -83,6 +83,26 @@ public class WinTests : IClassFixture<ChuuninWin>
     }
 
     [Fact]
+    public void AnEnemyStillOnTheRoadAtTheWinIsNotKilledAfterIt()
+    {
+        // A kunai 2 thrown 1 s before the win waits 3 s by the boy, then flies right through every samurai ahead of it.
+        // Enemies spawn at random, so the run is played again until a samurai stands ahead of the kunai at the win.
+        for (int run = 0; run < 12; run++)
+        {
+            var game = new Game("Set Active Kunai2 Skill=1", "IsGameStartedForTheFirstTime=0").Run("click StarGameBTN; wait 3; "
+                + PlayTests.Repeat("click Shinobi_Attack_BTN; wait 0.52", 570) + "wait 2.3; click Shinobi_ThrowKunai2_BTN; wait 1; show; wait 3");
+            var won = game.Shows()[0];
+            Assert.Equal("1000 M", won["S_IntForpanelTXT"]);
+            float kunai = won.At("Kunai2(Clone)").X;
+            if (!won.Bodies.Any(b => (b.Name == "Samurai1(Clone)" || b.Name == "Samurai2(Clone)") && b.X > kunai + 1f))
+                continue;
+            Assert.DoesNotContain(game.Log.Split('\n').SkipWhile(l => !l.StartsWith("MMMM")), l => l.StartsWith("sssss"));
+            return;
+        }
+        Assert.Fail("no samurai stood ahead of the kunai at the win in 12 runs");
+    }
+
+    [Fact]
     public void AJouninWinCountsOnTheJouninMap()
     {
         var game = new Game("SetUserWinLevelChuunin=3000", "IsGameStartedForTheFirstTime=0").Run("click MenuGameSetMapNextBTN; wait 0.1; click StarGameBTN; wait 3; "
