@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class DesTroyBtnX : MonoBehaviour
 {
-    public DesTroyBtnX()
-    {
-
-    }
     void Start()
     {
         

@@ -4,10 +4,6 @@ using UnityEngine;
 
 public class DestroyKunai : MonoBehaviour
 {
-    public DestroyKunai()
-    {
-
-    }
     void Start()
     {
 

@@ -5,10 +5,6 @@ public class DestroySpawner : MonoBehaviour
     private GameObject TempDesTroy;
     private GameObject TempDesTroy2;
     private GameObject TempDesTroy3;
-    public DestroySpawner()
-    {
-
-    }
     void Start()
     {
         

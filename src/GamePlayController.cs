@@ -38,10 +38,6 @@ public class GamePlayController : MonoBehaviour
     public static bool CheckClickThunderSkill_BTN = false;
     public static bool CheckClosePanelBTN = false;
 
-    public GamePlayController()
-    {
-
-    }
     void Start()
     {
         

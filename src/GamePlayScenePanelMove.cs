@@ -5,10 +5,6 @@ public class GamePlayScenePanelMove : MonoBehaviour
     private Rigidbody2D PanelBody;
     private float SpeedPanel = 4f;
     private bool CheckStopBoxPanel1 = false, CheckStopBoxPanel2 = false;
-    public GamePlayScenePanelMove()
-    {
-
-    }
     void Start()
     {
         

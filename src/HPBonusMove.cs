@@ -5,10 +5,6 @@ using UnityEngine;
 public class HPBonusMove : MonoBehaviour
 {
     private Rigidbody2D Body;
-    public HPBonusMove()
-    {
-
-    }
     void Start()
     {
         

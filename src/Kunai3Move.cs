@@ -5,10 +5,6 @@ using UnityEngine;
 public class Kunai3Move : MonoBehaviour
 {
     private float TimeDelete1 = 5f;
-    public Kunai3Move()
-    {
-
-    }
     void Awake()
     {
         // The lifetime timer starts in Awake, so a blade lasts 5 seconds from instantiation.

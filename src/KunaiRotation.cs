@@ -3,10 +3,6 @@ using UnityEngine;
 public class KunaiRotation : MonoBehaviour
 {
     public float rotationSpeedZ;
-    public KunaiRotation()
-    {
-
-    }
     void Start()
     {
         

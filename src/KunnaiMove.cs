@@ -9,10 +9,6 @@ public class KunnaiMove : MonoBehaviour
     /// </summary>
     [SerializeField] private float Speed_Kunai1;
     private Rigidbody2D Kunai1Body;
-    public KunnaiMove()
-    {
-
-    }
     void Awake()
     {
         Kunai1Body = GetComponent<Rigidbody2D>();
