@@ -35,6 +35,6 @@ public class FireSkill : MonoBehaviour
 		// Offset is along world x only, so the effect always appears to the right.
 		Temp1.x += 3.0f;
 
-		GameObject EXP2 = Instantiate(Shinobi_Effect_FireSkill, Temp1, Quaternion.identity) as GameObject;
+		Instantiate(Shinobi_Effect_FireSkill, Temp1, Quaternion.identity);
 	}
 }

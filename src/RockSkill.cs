@@ -35,7 +35,7 @@ public class RockSkill : MonoBehaviour
 		// Offset is along world x only, so the effect always appears to the right.
 		Temp1.x += 3.0f;
 
-		GameObject EXP2 = Instantiate(Shinobi_Effect_RockSkill, Temp1, Quaternion.identity) as GameObject;
+		Instantiate(Shinobi_Effect_RockSkill, Temp1, Quaternion.identity);
 
 	}
 }

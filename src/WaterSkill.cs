@@ -35,7 +35,7 @@ public class WaterSkill : MonoBehaviour
 		// Larger offset than the other skills, which use 3 units.
 		Temp1.x += 4.8f;
 
-		GameObject EXP2 = Instantiate(Shinobi_Effect_WaterSkill, Temp1, Quaternion.identity) as GameObject;
+		Instantiate(Shinobi_Effect_WaterSkill, Temp1, Quaternion.identity);
 
 	}
 }
