@@ -7,10 +7,12 @@ public sealed class ChuuninWin
     public readonly Game Game = new Game();
     public readonly Show[] Polls, Closing;
     public const int PollCount = 30;
+    /// <summary>Starts the first map and slashes every enemy until the goal is reached.</summary>
+    public static readonly string SlashToTheWin = "click StarGameBTN; wait 3; " + PlayTests.Repeat("click Shinobi_Attack_BTN; wait 0.52", 570);
 
     public ChuuninWin()
     {
-        Game.Run("click StarGameBTN; wait 3; " + PlayTests.Repeat("click Shinobi_Attack_BTN; wait 0.52", 570) + PlayTests.Repeat("show; wait 0.5", PollCount)
+        Game.Run(SlashToTheWin + PlayTests.Repeat("show; wait 0.5", PollCount)
             + "click ClosePanelBTN; wait 0.1; show; wait 5; show; click StarGameBTN; wait 0.1; show; wait 3; show");
         var shows = Game.Shows();
         Polls = shows.Take(PollCount).ToArray();
@@ -89,8 +91,8 @@ public class WinTests : IClassFixture<ChuuninWin>
         // Enemies spawn at random, so the run is played again until a samurai stands ahead of the kunai at the win.
         for (int run = 0; run < 12; run++)
         {
-            var game = new Game("Set Active Kunai2 Skill=1", "IsGameStartedForTheFirstTime=0").Run("click StarGameBTN; wait 3; "
-                + PlayTests.Repeat("click Shinobi_Attack_BTN; wait 0.52", 570) + "wait 2.3; click Shinobi_ThrowKunai2_BTN; wait 1; show; wait 3");
+            var game = new Game("Set Active Kunai2 Skill=1", "IsGameStartedForTheFirstTime=0").Run(ChuuninWin.SlashToTheWin
+                + "wait 2.3; click Shinobi_ThrowKunai2_BTN; wait 1; show; wait 3");
             var won = game.Shows()[0];
             Assert.Equal("1000 M", won["S_IntForpanelTXT"]);
             float kunai = won.At("Kunai2(Clone)").X;
